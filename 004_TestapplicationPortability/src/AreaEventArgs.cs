@@ -1,5 +1,5 @@
 using System;
-using GeoUtility.GeoSystem.MapService.Info;
+using static GeoUtility.GeoSystem.MapService.Info;
 
 namespace Testapplication.Portability
 {

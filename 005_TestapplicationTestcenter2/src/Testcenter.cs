@@ -8,7 +8,7 @@ namespace Testapplication.Testcenter2
     using GeoUtility.GeoSystem;
     using GeoUtility.GeoSystem.Base;
     using Testapplication.Base;
-    using GeoUtility.GeoSystem.MapService.Info;
+    using static GeoUtility.GeoSystem.MapService.Info;
 
     /// <summary>
     /// Areatest: Sticky Mode

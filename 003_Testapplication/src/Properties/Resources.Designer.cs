@@ -1,0 +1,27 @@
+namespace Testapplication.Properties {
+    /// <summary>
+    ///   The pictures of the main window's buttons (Properties/Resources.resx).
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Testapplication.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Drawing.Bitmap mail {
+            get {
+                return ((global::System.Drawing.Bitmap)(ResourceManager.GetObject("mail")));
+            }
+        }
+    }
+}
