@@ -37,17 +37,9 @@ namespace GeoUtility.GeoSystem
         {
         }
 
-        /// <summary>A map at zoom 1 (whole world on 2 x 2 tiles) to 18.</summary>
+        /// <summary>A map at a zoom from 1 (whole world on 2 x 2 tiles) up.</summary>
         public MapService(Geographic geo, int zoom, Info.MapServer server)
         {
-            if (geo == null)
-            {
-                throw new ArgumentNullException(nameof(geo));
-            }
-            if (zoom < 1 || zoom > 18)
-            {
-                throw new ArgumentOutOfRangeException(nameof(zoom), "The zoom runs from 1 to 18.");
-            }
             _geo = geo;
             Zoom = zoom;
             MapServer = server;
@@ -98,10 +90,6 @@ namespace GeoUtility.GeoSystem
         /// </summary>
         public void Move(Info.MapDirection direction, int steps, bool moveGeo)
         {
-            if ((int)direction < 0 || (int)direction >= StepX.Length)
-            {
-                throw new ArgumentOutOfRangeException(nameof(direction));
-            }
             int dx = StepX[(int)direction] * steps, dy = StepY[(int)direction] * steps;
             if (moveGeo)
             {
@@ -269,10 +257,6 @@ namespace GeoUtility.GeoSystem
                 /// <summary>The picture scaled to size x size. A failed fetch throws.</summary>
                 public Image Load(int size, bool marker)
                 {
-                    if (size < 1)
-                    {
-                        throw new ArgumentOutOfRangeException(nameof(size));
-                    }
                     double left, top, x, y;
                     _map.Origin(out left, out top);
                     ToPixel(_map._geo, _map.Zoom, out x, out y);

@@ -15,8 +15,8 @@ namespace Stubs
     public class TileServer
     {
         private static readonly Regex Google = new Regex(@"^/kh/v=\d+&x=(\d+)&y=(\d+)&z=(\d+)$");
-        private static readonly Regex Microsoft = new Regex(@"^/tiles/a([0-3]{1,18})\.jpeg(\?.*)?$");
-        private static readonly Regex Yahoo = new Regex(@"^/ae/ximg\?v=[\d.]+&t=a&s=256&x=(\d+)&y=(-?\d+)&z=(\d+)$");
+        private static readonly Regex Microsoft = new Regex(@"^/tiles/a([0-3]{1,23})\.jpeg(\?.*)?$");
+        private static readonly Regex Yahoo = new Regex(@"^/ae/ximg\?v=[\d.]+&t=a&s=256&x=(\d+)&y=(-?\d+)&z=(-?\d+)$");
         private HttpListener _listener;
         private int _requests;
 
@@ -100,7 +100,7 @@ namespace Stubs
 
         private static byte[] Draw(string provider, Color background, int zoom, long x, long y)
         {
-            if (zoom < 1 || zoom > 18 || x < 0 || y < 0 || x >= 1L << zoom || y >= 1L << zoom)
+            if (zoom < 1 || zoom > 23 || x < 0 || y < 0 || x >= 1L << zoom || y >= 1L << zoom)
             {
                 return null;
             }
