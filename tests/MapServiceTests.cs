@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Net;
-using System.Net.Sockets;
 using GeoUtility.GeoSystem;
 using Stubs;
 using Xunit;
@@ -87,7 +86,7 @@ namespace Tests
         [Fact]
         public void CacheKeepsAtMostSizeTiles()
         {
-            TileServer server = StartStandIn();
+            TileServer server = Ui.StartStandIn();
             MapService.Helper.Images.Cache.Enabled = false;
             MapService.Helper.Images.Cache.Size = 2;
             MapService.Helper.Images.Cache.Enabled = true;
@@ -119,7 +118,7 @@ namespace Tests
         [Fact]
         public void LoadPutsPicturesTogetherFromTheStandIn()
         {
-            TileServer server = StartStandIn();
+            TileServer server = Ui.StartStandIn();
             try
             {
                 // At pixel (100.25, 60.25) of tile 35203/21493; centred, that tile's (0, 0) goes to (28, 68).
@@ -160,7 +159,7 @@ namespace Tests
         [Fact]
         public void LoadThrowsWhenNothingListens()
         {
-            Environment.SetEnvironmentVariable("TILE_SERVER", "http://127.0.0.1:" + FreePort());
+            Environment.SetEnvironmentVariable("TILE_SERVER", "http://127.0.0.1:" + Ui.FreePort());
             var map = new MapService(new Geographic(Lon, Lat), 16);
             Assert.Throws<WebException>(() => map.Images.Load(false));
         }
@@ -169,24 +168,6 @@ namespace Tests
         {
             Assert.InRange(geo.Longitude, lon - pixels * DegreesPerPixel, lon + pixels * DegreesPerPixel);
             Assert.InRange(geo.Latitude, lat - pixels * DegreesPerPixel, lat + pixels * DegreesPerPixel);
-        }
-
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        private static TileServer StartStandIn()
-        {
-            int port = FreePort();
-            var server = new TileServer();
-            server.Start(port);
-            Environment.SetEnvironmentVariable("TILE_SERVER", "http://127.0.0.1:" + port);
-            return server;
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -62,7 +63,16 @@ namespace Testapplication.Base
             _mapWashington = new MapService(new Geographic(-77.036389, 38.897778), 16);
 
             SetEditable(false);
-            ShowPosition(ReadPosition("Geographic"), "Geographic");
+        }
+
+        /// <summary>
+        /// After the pane's own Load handlers (which may change the presets) the panel shows the
+        /// chosen preset.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            base.OnLoad(e);
+            ShowPosition(ReadPosition((string)this.dropCoordSystem.Tag), (string)this.dropCoordSystem.Tag);
         }
 
         #region Render
@@ -163,7 +173,7 @@ namespace Testapplication.Base
                     default:
                         Geographic geo;
                         string exception;
-                        System.Collections.Generic.Dictionary<string, bool> errors;
+                        Dictionary<string, bool> errors;
                         if (!Geographic.TryParse(txtLongitude.Text, txtLatitude.Text, out geo, out exception, out errors))
                         {
                             throw new FormatException(exception);
@@ -253,7 +263,7 @@ namespace Testapplication.Base
             }
         }
 
-        private System.Collections.Generic.IEnumerable<TextBox> Fields()
+        private IEnumerable<TextBox> Fields()
         {
             foreach (Panel panel in new Panel[] { panel_geographic, panel_geographic_dms, panel_utm, panel_mgrs_short, panel_gauss })
             {
