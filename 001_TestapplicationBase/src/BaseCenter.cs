@@ -256,10 +256,7 @@ namespace Testapplication.Base
             }
             catch (Exception)
             {
-                foreach (TextBox box in Fields())
-                {
-                    box.Text = "";
-                }
+                ShowPosition(null, system);
             }
         }
 
