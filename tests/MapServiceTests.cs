@@ -29,7 +29,7 @@ namespace Tests
             var map = new MapService(new Geographic(Lon, Lat), 16, MapServer.Yahoo);
             Assert.Equal("http://khm0.google.com/kh/v=49&x=35203&y=21493&z=16", map.TileInfo.GoogleMaps.URL);
             Assert.Equal("http://a0.ortho.tiles.virtualearth.net/tiles/a1202102332220213.jpeg?g=1", map.TileInfo.VirtualEarth.URL);
-            Assert.Equal("http://maps.yimg.com/ae/ximg?v=1.9&t=a&s=256&x=35203&y=11274&z=2", map.TileInfo.YahooMaps.URL);
+            Assert.Equal("http://maps.yimg.com/ae/ximg?v=1.9&t=a&s=256&x=35203&y=11274&z=17", map.TileInfo.YahooMaps.URL);
             Assert.Equal(map.TileInfo.YahooMaps.URL, map.TileInfo.InternalMap.URL);
 
             // Keys: the same tile gives the same key (Center or not), a neighbour or another provider another.

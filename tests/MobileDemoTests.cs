@@ -57,18 +57,22 @@ namespace Tests
             {
                 form.Show();
                 LatLonControl child = Ui.Get<LatLonControl>(form, "_child");
-                PictureBox picture = Ui.Get<SatelliteImageControl>(child, "imageControl").imageSatellite;
+                SatelliteImageControl control = Ui.Get<SatelliteImageControl>(child, "imageControl");
+                PictureBox picture = control.imageSatellite;
                 TileServer server = Ui.StartStandIn();
                 try
                 {
                     Ui.Click(form, "menuSatelliteImage", "menuSatelliteImage_Click");
+                    Assert.Equal(new Size(140, 140), picture.Image.Size);
+                    Assert.Equal(Color.PaleGreen.ToArgb(), ((Bitmap)picture.Image).GetPixel(5, 5).ToArgb());
+                    control.comboProvider.SelectedIndex = 2;
+                    Assert.Empty(Ui.Answering(DialogResult.OK, () => Ui.Click(form, "menuSatelliteImage", "menuSatelliteImage_Click")));
+                    Assert.Equal(Color.Plum.ToArgb(), ((Bitmap)picture.Image).GetPixel(5, 5).ToArgb());
                 }
                 finally
                 {
                     server.Stop();
                 }
-                Assert.Equal(new Size(140, 140), picture.Image.Size);
-                Assert.Equal(Color.PaleGreen.ToArgb(), ((Bitmap)picture.Image).GetPixel(5, 5).ToArgb());
 
                 System.Environment.SetEnvironmentVariable("TILE_SERVER", "http://127.0.0.1:" + Ui.FreePort());
                 var shown = Ui.Answering(DialogResult.OK, () => Ui.Click(form, "menuSatelliteImage", "menuSatelliteImage_Click"));

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The zoom window: zoom factors, snapping after a resize, saving and the print layout.</summary>
+    /// <summary>The zoom window: the zoom menu, snapping to a whole factor after a resize, and printing without a printer.</summary>
     public class ZoomWindowTests : IDisposable
     {
         private readonly Bitmap _picture = new Bitmap(256, 256);
@@ -31,14 +31,15 @@ namespace Tests
         [Fact]
         public void ZoomMenuSetsTheFactorAndResizingSnapsToTheNearestOne()
         {
-            Ui.Call(_zoom, "zoom_Click", Ui.Get<ToolStripMenuItem>(_zoom, "zoom300"), EventArgs.Empty);
-            Assert.Equal(3, _zoom._zoom);
-            Assert.True(Ui.Get<ToolStripMenuItem>(_zoom, "zoom300").Checked);
+            Ui.Call(_zoom, "zoom_Click", Ui.Get<ToolStripMenuItem>(_zoom, "zoom200"), EventArgs.Empty);
+            Assert.Equal(2, _zoom._zoom);
+            Assert.True(Ui.Get<ToolStripMenuItem>(_zoom, "zoom200").Checked);
             Assert.False(Ui.Get<ToolStripMenuItem>(_zoom, "zoom100").Checked);
 
             _zoom.ClientSize = new Size(700, 700);
             Ui.Call(_zoom, "ZoomWindow_ResizeEnd", _zoom, EventArgs.Empty);
-            Assert.Equal((int)Math.Round(_zoom.ClientSize.Width / 256m), _zoom._zoom);
+            Assert.Equal(3, _zoom._zoom);
+            Assert.True(Ui.Get<ToolStripMenuItem>(_zoom, "zoom300").Checked);
             _zoom.ClientSize = new Size(1200, 1200);
             Ui.Call(_zoom, "ZoomWindow_ResizeEnd", _zoom, EventArgs.Empty);
             Assert.True(Ui.Get<ToolStripMenuItem>(_zoom, "zoom400").Checked);

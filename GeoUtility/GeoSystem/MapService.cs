@@ -168,7 +168,7 @@ namespace GeoUtility.GeoSystem
                     }
                     return Host(VirtualEarthHost) + string.Format(VirtualEarthPath, new string(key));
                 case Info.MapServer.Yahoo:
-                    return Host(YahooHost) + string.Format(YahooPath, x, (1L << (zoom - 1)) - 1 - y, 18 - zoom);
+                    return Host(YahooHost) + string.Format(YahooPath, x, (1L << (zoom - 1)) - 1 - y, zoom + 1);
                 default:
                     return Host(GoogleHost) + string.Format(GooglePath, x, y, zoom);
             }

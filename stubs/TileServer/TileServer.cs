@@ -16,7 +16,7 @@ namespace Stubs
     {
         private static readonly Regex Google = new Regex(@"^/kh/v=\d+&x=(\d+)&y=(\d+)&z=(\d+)$");
         private static readonly Regex Microsoft = new Regex(@"^/tiles/a([0-3]{1,23})\.jpeg(\?.*)?$");
-        private static readonly Regex Yahoo = new Regex(@"^/ae/ximg\?v=[\d.]+&t=a&s=256&x=(\d+)&y=(-?\d+)&z=(-?\d+)$");
+        private static readonly Regex Yahoo = new Regex(@"^/ae/ximg\?v=[\d.]+&t=a&s=256&x=(\d+)&y=(-?\d+)&z=(\d+)$");
         private HttpListener _listener;
         private int _requests;
 
@@ -91,7 +91,7 @@ namespace Stubs
             }
             if ((m = Yahoo.Match(url)).Success)
             {
-                int zoom = 18 - int.Parse(m.Groups[3].Value);
+                int zoom = int.Parse(m.Groups[3].Value) - 1;
                 long y = zoom < 1 ? -1 : (1L << (zoom - 1)) - 1 - long.Parse(m.Groups[2].Value);
                 return Draw("Yahoo", Color.Plum, zoom, long.Parse(m.Groups[1].Value), y);
             }
