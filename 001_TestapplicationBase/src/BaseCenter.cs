@@ -332,13 +332,12 @@ namespace Testapplication.Base
         }
 
         /// <summary>
-        /// Sets Center on the shown map and loads it again.
+        /// Loads the shown map again; Dispatcher takes the centring from the menu entry.
         /// </summary>
         protected virtual void ctxMenuCenterPosition_Click(object sender, EventArgs e)
         {
             if (this.picSat.Tag != null)
             {
-                ((MapService)this.picSat.Tag).Center = this.ctxMenuCenterPosition.Checked;
                 Dispatcher(ExecutionMode.Normal);
             }
         }
