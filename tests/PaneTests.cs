@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GeoUtility.GeoSystem;
-using GeoUtility.GeoSystem.Base;
 using Stubs;
 using Testapplication;
 using Testapplication.Base;
@@ -68,8 +67,8 @@ namespace Tests
             Ui.Pick(Get<Control>(pane, "dropVorgabe"), "listitem2");
             Ui.Apply(Get<Control>(pane, "btnAnwenden2"));
             Assert.Equal(Berlin.ToHybridString(), Get<Label>(pane, "lblGeographic").Text);
-            Assert.Equal(((Geocentric)(UTM)Berlin).ToLongString(), Get<Label>(pane, "lblUtm").Text);
-            Assert.Equal(((Geocentric)(MGRS)Berlin).ToLongString(), Get<Label>(pane, "lblMgrs").Text);
+            Assert.Equal(((UTM)Berlin).ToLongString(), Get<Label>(pane, "lblUtm").Text);
+            Assert.Equal(((MGRS)Berlin).ToLongString(), Get<Label>(pane, "lblMgrs").Text);
             Assert.Equal(((GaussKrueger)Berlin).ToLongString(), Get<Label>(pane, "lblGauss").Text);
             string server = Environment.GetEnvironmentVariable("TILE_SERVER");
             Assert.Equal(server + "/kh/v=49&x=35203&y=21493&z=16", Get<Control>(pane, "lblMapGoogle").Text);
@@ -209,6 +208,8 @@ namespace Tests
             Get<ToolStripMenuItem>(pane, "ctxMenuCenterPosition").PerformClick();
             Assert.Same(images[0], picture.Image);
             Assert.False(Shown(pane).Center);
+            Ui.Click(pane, "picNormalized", "picNormalized_Click");
+            Assert.Same(images[1], picture.Image);
         }
 
         [Fact]

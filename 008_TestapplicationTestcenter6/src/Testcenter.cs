@@ -60,10 +60,14 @@ namespace Testapplication.Testcenter6
         if (ctxMenuCenterPosition.Checked && this.Images[1] != null)
         {
           this.picSat.Image = this.Images[1];
+          this.picStandard.Tag = "inaktiv";
+          this.picNormalized.Tag = "aktiv";
         }
         else if (!ctxMenuCenterPosition.Checked && this.Images[0] != null)
         {
           this.picSat.Image = this.Images[0];
+          this.picStandard.Tag = "aktiv";
+          this.picNormalized.Tag = "inaktiv";
         }
         else
         {
