@@ -195,7 +195,7 @@ namespace Testapplication.Portability
                     }
                     else
                     {
-                        label.Tag = str.Replace("!", "");
+                        label.Tag = str.Substring(1);
                         label.ForeColor = Color.Silver;
                     }
                 }

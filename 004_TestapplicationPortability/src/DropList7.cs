@@ -72,7 +72,7 @@ namespace Testapplication.Portability
                     }
                     else
                     {
-                        label.Tag = str.Replace("!", "");
+                        label.Tag = str.Substring(1);
                         label.ForeColor = Color.Silver;
                     }
                 }

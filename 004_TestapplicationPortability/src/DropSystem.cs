@@ -96,7 +96,7 @@ namespace Testapplication.Portability
                     }
                     else
                     {
-                        tt.Tag = Tag.Replace("!", "");
+                        tt.Tag = Tag.Substring(1);
                        
                         tt.ForeColor = Color.Silver;
                     }

@@ -423,7 +423,7 @@ namespace Testapplication.Portability
                     }
                     else
                     {
-                        ctl.Tag = tag.Replace("!", "");
+                        ctl.Tag = tag.Substring(1);
                         ctl.ForeColor = Color.Silver;
                     }
                 }
