@@ -574,6 +574,7 @@ namespace Testapplication
 		{
 			AboutWindow dlg = new AboutWindow();
 			dlg.ShowDialog();
+			dlg.Dispose();
 		}
 
 
