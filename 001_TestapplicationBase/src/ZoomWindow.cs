@@ -71,6 +71,8 @@ namespace Testapplication.Base
                     }
 
                     fs.Close();
+                    gNewImage.Dispose();
+                    bmNew.Dispose();
                 }
             }
             catch (Exception exception)
@@ -183,6 +185,9 @@ namespace Testapplication.Base
             var textPoint = new PointF(drawingStartX, drawingStartY + 5 + factorY);
 
             e.Graphics.DrawString(strText, f, copyrightBrush, textPoint);
+            graphicsExport.Dispose();
+            f.Dispose();
+            copyrightBrush.Dispose();
         }
 
         private void zoom_Click(object sender, EventArgs e)
